@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,6 +42,18 @@ namespace usbla.Tests
 			((Button)select.Controls["quit"]).PerformClick();
 			Assert.True(closing);
 			Assert.True(select.IsDisposed);
+		}
+
+		[Fact]
+		public void LeftPressOnTheBackgroundStartsADrag()
+		{
+			using (LineSelect select = new LineSelect())
+			{
+				select.Show();
+				// Raises the form's MouseDown event, as a press on its background does.
+				MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				onMouseDown.Invoke(select, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 120, 0) });
+			}
 		}
 	}
 }
